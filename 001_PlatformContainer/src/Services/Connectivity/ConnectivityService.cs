@@ -1,0 +1,115 @@
+using MUEL = Microsoft.Maui.Networking;
+using Microsoft.Extensions.Logging;
+using System;
+using System.Threading.Tasks;
+
+namespace PlatformContainer.Services.Connectivity
+{
+        public class ConnectivityService : IConnectivityService
+        {
+
+            /// <summary>
+            /// Read live on every get; true only for full internet access, and false if the
+            /// platform query throws.
+            /// </summary>
+            public bool IsConnected
+            {
+                get
+                {
+                    try
+                    {
+                        var current = MUEL.Connectivity.Current.NetworkAccess;
+                        return current == MUEL.NetworkAccess.Internet;
+                    }
+                    catch (Exception)
+                    {
+                        return false; 
+                    }
+                }
+                set
+                {
+                    _isConnected = value;
+                }
+            }
+
+            /// <summary>
+            /// True only for local-only access, so for one reading it is never true together with
+            /// IsConnected.
+            /// </summary>
+            public bool IsLocalConnected
+            {
+                get
+                {
+                    try
+                    {
+                        var current = MUEL.Connectivity.Current.NetworkAccess;
+                        return current == MUEL.NetworkAccess.Local;
+                    }
+                    catch (Exception)
+                    {
+                        return false;
+                    }
+                }
+                set
+                {
+                    _isLocalConnected = value;
+                }
+            }
+
+            public event EventHandler<bool>? ConnectivityChanged
+            {
+                add
+                {
+                    try
+                    {
+                        MUEL.Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                remove
+                {
+                    try
+                    {
+                        MUEL.Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+
+            private bool _isConnected, _isLocalConnected;
+
+            /// <summary>
+            /// Only internet access is recorded here; a change to local-only access stores false.
+            /// </summary>
+            private void Connectivity_ConnectivityChanged(object? sender, MUEL.ConnectivityChangedEventArgs e)
+            {
+                try
+                {
+                    IsConnected = e.NetworkAccess == MUEL.NetworkAccess.Internet;
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            /// <summary>
+            /// Completes synchronously with the current IsConnected reading; no network probe is
+            /// made.
+            /// </summary>
+            public Task<bool> CheckConnectivityAsync()
+            {
+                try
+                {
+                    return Task.FromResult(IsConnected);
+                }
+                catch (Exception)
+                {
+                    return Task.FromResult(false);
+                }
+            }
+        }
+}
