@@ -4,6 +4,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.AndroidSpecific;
 using Newtonsoft.Json;
+using SharedModels.ObnozoFE;
 
 namespace PlatformContainer;
 
@@ -141,7 +142,7 @@ public partial class MainPage : ContentPage
     {
         try
         {
-            (bool valido, FEKeepAlive ka) = await Helper.CheckLastUserAction(operatore: Helper.OperatoreAttuale);
+            (bool valido, FEKeepAlive ka) = await Helper.CheckLastUserAction(Operatore: Helper.OperatoreAttuale);
             bool multioperatore = Preferences.Get(Costants.multiOperatoreKey, false);
             if (!valido)
             {

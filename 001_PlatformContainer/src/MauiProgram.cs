@@ -4,12 +4,14 @@ using Microsoft.Maui.LifecycleEvents;
 using CommunityToolkit.Maui.Core;
 using PlatformContainer.Platforms.Windows;
 using System;
+#if WINDOWS
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Interop;
 using WinRT.Interop;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Windows.Storage;
+#endif
 using Serilog;
 using Serilog.Extensions.Logging;
 using PlatformContainer.Platforms.Windows;
@@ -22,7 +24,7 @@ public static class MauiProgram
     public static MauiApp CreateMauiApp()
     {
 
-        var builder = MauiApp.CreateBuilder(useMauiAssets: true);
+        var builder = MauiApp.CreateBuilder(useDefaults: true);
         builder
             .UseMauiApp<App>()
             .ConfigureFonts(fonts =>
@@ -33,6 +35,7 @@ public static class MauiProgram
                 fonts.AddFont("Barlow-SemiBold.ttf", "BarlowSemiBold");
                 fonts.AddFont("Barlow-Bold.ttf", "BarlowBold");
             })
+#if WINDOWS
             .ConfigureLifecycleEvents(events =>
             {
                 events.AddWindows(windows =>
@@ -62,7 +65,9 @@ public static class MauiProgram
                       }
                     });
                 });
-            });
+            })
+#endif
+            ;
 
         builder.UseMauiApp<App>().UseMauiCommunityToolkitCore();
         // Registrare il KeyboardService come singleton
