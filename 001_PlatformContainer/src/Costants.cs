@@ -13,7 +13,9 @@ namespace PlatformContainer
         public static string multiOperatoreKey = "multiOperatore";
         public static string timeoutAutomaticoKey = "automaticTimeout";
         public static string riduciIconaKey = "riduciIcona";
+        public static string urlCercaClienteKey = "urlCercaCliente";
         public static string defaultUrl = "https://dev.portale-demo.example";
         public static string defaultApiUrl = "https://dev-api.servizi-demo.example";
+        public static string defaultUrlCercaCliente = "https://manager.customer-portal.example";
     }
 }

@@ -390,8 +390,56 @@ class Helper
 		return version;
 	}
 
-	public static void EseguiAggiornamento(string urlDownload, ProgressBar progressBar = null)
+	/// <summary>
+	/// Downloads the installer with its progress on the bar, starts it and closes the app. On a
+	/// failure the update no longer counts as running.
+	/// </summary>
+	public static async void EseguiAggiornamento(string urlDownload, ProgressBar progressBar = null)
 	{
+		try
+		{
+			var httpClient = new HttpClient();
+			using var response = await httpClient.GetAsync(urlDownload, HttpCompletionOption.ResponseHeadersRead);
+			response.EnsureSuccessStatusCode();
+			long totale = response.Content.Headers.ContentLength ?? 0;
+			string percorsoInstaller = Path.Combine(Path.GetTempPath(), Path.GetFileName(new Uri(urlDownload).LocalPath));
+			using (var download = await response.Content.ReadAsStreamAsync())
+			using (var file = File.Create(percorsoInstaller))
+			{
+				var buffer = new byte[81920];
+				long scaricati = 0;
+				int letti;
+				while ((letti = await download.ReadAsync(buffer)) > 0)
+				{
+					await file.WriteAsync(buffer.AsMemory(0, letti));
+					scaricati += letti;
+					if (progressBar != null && totale > 0)
+					{
+						double progresso = (double)scaricati / totale;
+						await MainThread.InvokeOnMainThreadAsync(() => progressBar.Progress = progresso);
+					}
+				}
+			}
+			_logger.LogInformation("Aggiornamento scaricato in {Percorso}", percorsoInstaller);
+
+			// Avvia l'installer e chiude l'applicazione
+			Process.Start(new ProcessStartInfo
+			{
+				FileName = percorsoInstaller,
+				UseShellExecute = true
+			});
+			Helper.DisconnettiOperatori();
+			Application.Current?.Quit();
+		}
+		catch (Exception ex)
+		{
+			isUpdating = false;
+			LogErrorGenerico(ex);
+			await MainThread.InvokeOnMainThreadAsync(async () =>
+			{
+				await Shell.Current.DisplayAlertAsync("Errore", "Non è stato possibile eseguire l'aggiornamento: " + ex.Message, "OK");
+			});
+		}
 	}
 
 	/// <summary>

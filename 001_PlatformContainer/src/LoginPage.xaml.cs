@@ -76,6 +76,34 @@ public partial class LoginPage : ContentPage
 
     private async void _checkUpdateTimer_Elapsed(object sender, ElapsedEventArgs e)
     {
+        try
+        {
+            string urlApi = Preferences.Get(Costants.urlApiKey, string.Empty);
+            // Nessun controllo mentre un aggiornamento è già in corso o senza rete
+            if (Helper.isUpdating || string.IsNullOrEmpty(urlApi) || !Helper.connectivityService.IsConnected)
+            {
+                return;
+            }
+
+            string url = urlApi + "/fe/check-update";
+            var httpClient = new HttpClient { BaseAddress = new Uri(url) };
+            HttpResponseMessage response = await httpClient.GetAsync(url);
+            if (response.IsSuccessStatusCode)
+            {
+                var aggiornamento = JsonConvert.DeserializeObject<CheckUpdateResponse>(await response.Content.ReadAsStringAsync());
+                // Aggiorna solo se la versione sul server è più recente di quella dell'app
+                if (aggiornamento != null && !Helper.isUpdating && Version.Parse(aggiornamento.version) > Version.Parse(Helper.VersioneEstesa()))
+                {
+                    Helper.isUpdating = true;
+                    _logger.LogInformation("Nuova versione disponibile: {Versione}", aggiornamento.version);
+                    await MainThread.InvokeOnMainThreadAsync(() => Navigation.PushAsync(new UpdatingPage(aggiornamento)));
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "Errore nel controllo aggiornamenti", DateTime.Now);
+        }
     }
 
     protected override void OnDisappearing()

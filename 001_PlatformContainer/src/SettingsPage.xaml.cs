@@ -124,7 +124,7 @@ public partial class SettingsPage : ContentPage
         try
         {
             string codiceCliente = CodiceClienteEditor.Text;
-            string url = "https://manager.customer-portal.example/api/get-customer-ep?customer_id=" + codiceCliente;
+            string url = Preferences.Get(Costants.urlCercaClienteKey, Costants.defaultUrlCercaCliente) + "/api/get-customer-ep?customer_id=" + codiceCliente;
             var httpClient = new HttpClient { BaseAddress = new Uri(url) };
             HttpResponseMessage httpResponse = await httpClient.GetAsync(url);
 

@@ -199,7 +199,7 @@ sealed class ConsoleConnectivity : IConnectivity
 }
 
 /// <summary>A handler with no platform view: it holds the MauiContext and takes commands.</summary>
-sealed class StandInHandler(IMauiContext context, Action<string, object?>? onInvoke = null) : IViewHandler
+sealed class StandInHandler(IMauiContext context, Action<string, object?>? onInvoke = null, Action<string>? onUpdate = null) : IViewHandler
 {
     public object? PlatformView => null;
     public IElement? VirtualView { get; private set; }
@@ -210,7 +210,7 @@ sealed class StandInHandler(IMauiContext context, Action<string, object?>? onInv
 
     public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
     public void SetVirtualView(IElement view) => VirtualView = view;
-    public void UpdateValue(string property) { }
+    public void UpdateValue(string property) => onUpdate?.Invoke(property);
     public void Invoke(string command, object? args = null) => onInvoke?.Invoke(command, args);
     public void DisconnectHandler() => VirtualView = null;
     public Size GetDesiredSize(double widthConstraint, double heightConstraint) => Size.Zero;

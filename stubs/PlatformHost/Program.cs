@@ -97,7 +97,6 @@ public static class Program
         var shell = (Shell)_window.Page!;
         shell.Handler = new StandInHandler(_context);
         shell.Navigated += (_, _) => GiveHandlers();
-        ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
         GiveHandlers();
         ((IWindow)_window).Created();
         ((IWindow)_window).Activated();
@@ -125,7 +124,34 @@ public static class Program
     /// <summary>Each page gets a handler as it is shown, as the platform gives it a view.</summary>
     static void GiveHandlers()
     {
-        if (CurrentPage is { Handler: null } page) page.Handler = new StandInHandler(_context!);
+        if (Shell?.CurrentItem?.CurrentItem?.CurrentItem is IShellContentController content) content.GetOrCreateContent();
+        if (CurrentPage is not { } page) return;
+        page.Handler ??= new StandInHandler(_context!);
+        foreach (var webView in Controls(page).OfType<WebView>().Where(w => w.Handler == null))
+        {
+            webView.Handler = new StandInHandler(_context!, (command, _) => { if (command == "Reload") Load(webView); },
+                property => { if (property == nameof(WebView.Source)) Load(webView); });
+            Load(webView);
+        }
+    }
+
+    static readonly HttpClient Web = new();
+    static readonly System.Runtime.CompilerServices.ConditionalWeakTable<WebView, string> Pages = new();
+    static int _loads;
+
+    /// <summary>The web view's part: the page at its URL is fetched, and its text kept for the screen.</summary>
+    static async void Load(WebView webView)
+    {
+        if ((webView.Source as UrlWebViewSource)?.Url is not { Length: > 0 } url) return;
+        string shown;
+        try
+        {
+            var response = await Web.GetAsync(url);
+            string body = System.Text.RegularExpressions.Regex.Replace(await response.Content.ReadAsStringAsync(), "<[^>]*>", " ");
+            shown = $"{(int)response.StatusCode}: {string.Join(' ', body.Split((char[]?)null, StringSplitOptions.RemoveEmptyEntries))}";
+        }
+        catch (Exception ex) { shown = "errore: " + ex.Message; }
+        Pages.AddOrUpdate(webView, $"{shown} (caricamento n. {Interlocked.Increment(ref _loads)})");
     }
 
     static Task<bool> ShowAlert(Page page, AlertArguments alert)
@@ -242,12 +268,12 @@ public static class Program
             string state = (c.IsEnabled ? "" : " [disattivato]");
             string? line = c switch
             {
-                Button b => $"Button {name}\"{b.Text}\"{state}",
+                Button b => $"Button {name}\"{b.Text}\"{state}{(b.Parent is Grid ? $" (riga {Grid.GetRow(b)}, colonna {Grid.GetColumn(b)})" : "")}",
                 ImageButton ib => $"ImageButton {name}({(ib.Source as FileImageSource)?.File}){state}",
                 Entry en => $"Entry {name}\"{en.Text}\"{(en.IsPassword ? " (password)" : "")}{state}",
                 CheckBox cb => $"CheckBox {name}[{(cb.IsChecked ? "x" : " ")}]{state}",
                 Label l when !string.IsNullOrEmpty(l.Text) => $"Label {name}\"{l.Text}\"",
-                WebView w => $"WebView {name}{(w.Source as UrlWebViewSource)?.Url}",
+                WebView w => $"WebView {name}{(w.Source as UrlWebViewSource)?.Url} [{(Pages.TryGetValue(w, out var p) ? p : "")}]",
                 ProgressBar p => $"ProgressBar {name}{p.Progress:0.00}",
                 _ => null,
             };
