@@ -1,0 +1,80 @@
+using Xunit;
+
+namespace PlatformContainer.Tests;
+
+/// <summary>Jobs 5, 6 and 7: the backend watch, the remote group logout, the keep-alive.</summary>
+public class SessionTests
+{
+    [Fact]
+    public void BackendWatch_ShowsConnectionPageWithCause_BackDoesNothing_ReturnsWhenBackendAnswers()
+    {
+        using var backend = Backend.Start();
+        using var app = App.Start(backend);
+        app.Screen("LoginPage");
+
+        backend.Post("/stub/backend/down");
+        app.Screen("ConnectionPage", 15, "Label ErrorMessage \"(BE Unreachable)\"");
+        app.Send("back", "show");
+        app.Screen("ConnectionPage");
+        backend.Post("/stub/backend/up");
+        app.Screen("LoginPage", 40);
+
+        app.Send("network Local");
+        app.Screen("ConnectionPage", 15, "Label ErrorMessage \"(Internet Missing)\"");
+        app.Send("network Internet");
+        app.Screen("LoginPage", 40);
+        app.Send("network None");
+        app.Screen("ConnectionPage", 15, "Label ErrorMessage \"(Disconnected)\"");
+    }
+
+    [Fact]
+    public void BackendDownOnMainPage_ShowsConnectionPage_ThenBackToPortal()
+    {
+        using var backend = Backend.Start();
+        using var app = App.Start(backend);
+        app.Login("1234");
+        app.Screen("MainPage", "Operatore: mrossi");
+        backend.Post("/stub/backend/down");
+        app.Screen("ConnectionPage", 15, "(BE Unreachable)");
+        backend.Post("/stub/backend/up");
+        app.Screen("MainPage", 40, "Operatore: mrossi");
+    }
+
+    [Fact]
+    public void GroupLogoutAskedOnServer_LogsOperatorOut()
+    {
+        using var backend = Backend.Start();
+        using var app = App.Start(backend);
+        app.Login("1234");
+        app.Screen("MainPage", "Operatore: mrossi");
+
+        backend.Post("/stub/grouplogout/mrossi");
+
+        app.Screen("LoginPage", 15, "Menu (Disabled): Home, Impostazioni\n");
+        Assert.Equal("[]", backend.Get("/stub/sessions"));
+    }
+
+    [Fact]
+    public void SessionEndedOnServer_AloneOperatorIsDroppedToLogin()
+    {
+        using var backend = Backend.Start();
+        using var app = App.Start(backend);
+        app.Login("1234");
+        app.Screen("MainPage", "Operatore: mrossi");
+
+        backend.Post("/stub/end-session/mrossi");
+
+        app.Screen("LoginPage", 45);
+    }
+
+    [Fact]
+    public void MultiOperator_IdlePastTimeout_SentToOperatoriPage()
+    {
+        using var backend = Backend.Start();
+        using var app = App.Start(backend, new() { ["multiOperatore"] = true, ["automaticTimeout"] = "5" });
+        app.Login("1234");
+        app.Screen("MainPage", "Operatore: mrossi");
+
+        app.Screen("OperatoriPage", 45, "Button \"mrossi\" (riga 0, colonna 0)");
+    }
+}

@@ -1,0 +1,26 @@
+using Xunit;
+
+namespace PlatformContainer.Tests;
+
+/// <summary>Job 13: the update check on the login page, and the download.</summary>
+public class UpdateTests
+{
+    [Fact]
+    public void NewerVersion_OpensUpdatingPage_DownloadsWithBarFull()
+    {
+        using var backend = Backend.Start(edit: data => data["aggiornamento"]!["version"] = "1.0.1");
+        using var app = App.Start(backend);
+        app.Screen("UpdatingPage", "ProgressBar ProgressBar 1.00");
+        Assert.Equal(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(backend.DataPath)!, "PlatformContainerSetup.exe")),
+            File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "PlatformContainerSetup.exe")));
+    }
+
+    [Fact]
+    public void SameVersion_LeavesLoginPage()
+    {
+        using var backend = Backend.Start();
+        using var app = App.Start(backend);
+        app.Screen("LoginPage");
+        app.Never(e => e.StartsWith("== UpdatingPage"), 4, "pagina di aggiornamento");
+    }
+}
