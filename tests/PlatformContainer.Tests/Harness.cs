@@ -121,6 +121,15 @@ sealed class App : Started
         return new App(path, args);
     }
 
+    /// <summary>Starts the app and signs mrossi in with his PIN; portal is the main page's screen.</summary>
+    public static App SignedIn(Backend backend, out string portal, Dictionary<string, object>? prefs = null)
+    {
+        var app = Start(backend, prefs);
+        app.Login("1234");
+        portal = app.Screen("MainPage", "Operatore: mrossi");
+        return app;
+    }
+
     public void Send(params string[] commands)
     {
         foreach (var c in commands) Process.StandardInput.WriteLine(c);

@@ -67,9 +67,7 @@ public class LoginTests
     public void Logout_RefusedByServer_ShowsAlert()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        using var app = App.SignedIn(backend, out _);
         backend.Post("/stub/end-session/mrossi");
 
         app.Send("flyout Logout");
@@ -81,9 +79,8 @@ public class LoginTests
     public void Reload_LoadsThePortalAgain()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        var before = Regex.Match(app.Screen("MainPage", "Operatore: mrossi"), @"caricamento n\. (\d+)").Groups[1].Value;
+        using var app = App.SignedIn(backend, out var portal);
+        var before = Regex.Match(portal, @"caricamento n\. (\d+)").Groups[1].Value;
 
         app.Send("flyout Ricarica");
 
@@ -94,9 +91,8 @@ public class LoginTests
     public void VisualizzaUdx_ShowsUdxViewOfOperator_MenuButtonTogglesFlyout()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        var token = Regex.Match(app.Screen("MainPage", "Operatore: mrossi"), "tabletview-obnozo/([0-9a-f]{32})").Groups[1].Value;
+        using var app = App.SignedIn(backend, out var portal);
+        var token = Regex.Match(portal, "tabletview-obnozo/([0-9a-f]{32})").Groups[1].Value;
 
         app.Send("flyout Visualizza UDX");
         app.Screen("VisualizzaUDXPage", $"tabletview-udx/{token} [200: UDX Operatore: mrossi");

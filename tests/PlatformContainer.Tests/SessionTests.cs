@@ -31,9 +31,7 @@ public class SessionTests
     public void BackendDownOnMainPage_ShowsConnectionPage_ThenBackToPortal()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        using var app = App.SignedIn(backend, out _);
         backend.Post("/stub/backend/down");
         app.Screen("ConnectionPage", 15, "(BE Unreachable)");
         backend.Post("/stub/backend/up");
@@ -44,9 +42,7 @@ public class SessionTests
     public void GroupLogoutAskedOnServer_LogsOperatorOut()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        using var app = App.SignedIn(backend, out _);
 
         backend.Post("/stub/grouplogout/mrossi");
 
@@ -58,9 +54,7 @@ public class SessionTests
     public void SessionEndedOnServer_AloneOperatorIsDroppedToLogin()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        using var app = App.SignedIn(backend, out _);
 
         backend.Post("/stub/end-session/mrossi");
 
@@ -71,9 +65,7 @@ public class SessionTests
     public void MultiOperator_IdlePastTimeout_SentToOperatoriPage()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend, new() { ["multiOperatore"] = true, ["automaticTimeout"] = "5" });
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        using var app = App.SignedIn(backend, out _, new() { ["multiOperatore"] = true, ["automaticTimeout"] = "5" });
 
         app.Screen("OperatoriPage", 45, "Button \"mrossi\" (riga 0, colonna 0)");
     }

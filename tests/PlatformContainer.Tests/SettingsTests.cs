@@ -8,9 +8,7 @@ public class SettingsTests
 {
     static App OpenSettings(Backend backend)
     {
-        var app = App.Start(backend);
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        var app = App.SignedIn(backend, out _);
         app.Send("flyout Impostazioni");
         return app;
     }

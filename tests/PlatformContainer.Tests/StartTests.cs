@@ -40,9 +40,7 @@ public class StartTests
     public void ClosingTheWindow_LogsEveryOperatorOut()
     {
         using var backend = Backend.Start();
-        using var app = App.Start(backend);
-        app.Login("1234");
-        app.Screen("MainPage", "Operatore: mrossi");
+        using var app = App.SignedIn(backend, out _);
         Assert.Contains("mrossi", backend.Get("/stub/sessions"));
 
         app.Quit();
