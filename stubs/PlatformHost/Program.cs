@@ -45,6 +45,8 @@ public static class Program
         string mark = Path.Combine(Path.GetTempPath(), "platformhost-riavvio-" + Environment.ProcessId);
         Environment.SetEnvironmentVariable("PLATFORMHOST_RIAVVIO", mark);
         File.Delete(mark);
+        // The shell's "open this file": the xdg-open stand-in beside this program comes first.
+        Environment.SetEnvironmentVariable("PATH", AppContext.BaseDirectory + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 
         HostServices.SetPlatformServices(Ui, new JsonPreferences(prefs), Network);
         Ui.Invoke(StartApp);
@@ -105,7 +107,8 @@ public static class Program
 
     static void OnApplicationCommand(string command, object? args)
     {
-        if (command == "Terminate") Terminated.Set();
+        // The app quits itself: the screen it last showed is printed before the host stops watching.
+        if (command == "Terminate") { Ui.Invoke(() => PrintScreen(false)); Terminated.Set(); }
         if (command == "CloseWindow") CloseWindow();
     }
 
@@ -120,6 +123,7 @@ public static class Program
 
     static Shell? Shell => _window?.Page as Shell;
     static Page? CurrentPage => Shell?.CurrentPage;
+    static Page? _shownPage;
 
     /// <summary>Each page gets a handler as it is shown, as the platform gives it a view.</summary>
     static void GiveHandlers()
@@ -133,7 +137,17 @@ public static class Program
                 property => { if (property == nameof(WebView.Source)) Load(webView); });
             Load(webView);
         }
+        if (page == _shownPage) return;
+        // As the platform does when a page's view leaves the screen and another's enters it again.
+        if (_shownPage != null) foreach (var e in Controls(_shownPage).Prepend(_shownPage)) SendLoadedOrUnloaded(e, "SendUnloaded");
+        foreach (var e in Controls(page).Prepend(page)) SendLoadedOrUnloaded(e, "SendLoaded");
+        _shownPage = page;
     }
+
+    /// <summary>MAUI's internal SendLoaded(false) or SendUnloaded(false): the event alone, wiring left as it is.</summary>
+    static void SendLoadedOrUnloaded(VisualElement element, string method) =>
+        typeof(VisualElement).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, [typeof(bool)])!
+            .Invoke(element, [false]);
 
     static readonly HttpClient Web = new();
     static readonly System.Runtime.CompilerServices.ConditionalWeakTable<WebView, string> Pages = new();

@@ -76,7 +76,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void Reload_LoadsThePortalAgain()
+    public void Reload_LoadsThePortalAgain_AlsoBackFromOtherItems()
     {
         using var backend = Backend.Start();
         using var app = App.SignedIn(backend, out var portal);
@@ -85,6 +85,14 @@ public class LoginTests
         app.Send("flyout Ricarica");
 
         app.Screen("MainPage", $"Operatore: mrossi (caricamento n. {int.Parse(before) + 1})");
+        app.Send("flyout Visualizza UDX");
+        app.Screen("VisualizzaUDXPage", "UDX Operatore: mrossi");
+        app.Send("flyout Impostazioni");
+        app.Screen("SettingsPage", "Menu (Flyout): Home, Visualizza UDX, Impostazioni\n");
+        app.Send("flyout Home", "flyout Ricarica");
+        app.Screen("MainPage", $"Operatore: mrossi (caricamento n. {int.Parse(before) + 3})", "Ricarica, Logout");
+        app.Send("flyout Logout");
+        app.Screen("LoginPage");
     }
 
     [Fact]
