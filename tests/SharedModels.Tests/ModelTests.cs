@@ -38,6 +38,10 @@ public class ModelTests
         var materiale = new DRARILORMovimentoMaterialeModel { note = "x", quantita = 2 };
         materiale.reset();
         Assert.Equal((null, 0m), (materiale.note, materiale.quantita));
+
+        var referenza = new DRARILORReferenzaUDXModel { statoUDXCodice = "BLOCCATA", articoloCodice = "A" };
+        referenza.reset();
+        Assert.Equal(("", "", "", ""), (referenza.tipoUDXCodice, referenza.statoUDXCodice, referenza.statoUDXDescrizione, referenza.articoloCodice));
     }
 
     [Fact]

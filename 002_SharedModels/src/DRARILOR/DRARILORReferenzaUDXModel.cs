@@ -138,6 +138,9 @@ namespace SharedModels.DRARILOR
             statoMaterialeValido = false;
             codiceCollo = string.Empty;
             tipoUtilizzo = string.Empty;
+            tipoUDXCodice = string.Empty;
+            statoUDXCodice = string.Empty;
+            statoUDXDescrizione = string.Empty;
             posizioneCodice = string.Empty;
             scaffalatura = string.Empty;
             campata = 0;
