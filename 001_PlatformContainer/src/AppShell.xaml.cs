@@ -76,6 +76,7 @@ namespace PlatformContainer
             try
             {
                 _reviveTokenTimer.Stop();
+                _reviveTokenTimer.Elapsed -= ReviveTokenTimer_Elapsed;
                 Helper.timerConnessioone.Stop();
                 monitoraggioWindows.StopAsync(default);
                 
@@ -91,15 +92,15 @@ namespace PlatformContainer
         {
             try
             {
-                // Removals go in a second loop because changing OperatoriConnessi during the
-                // foreach would invalidate its enumerator.
+                // The UI thread adds and removes operators while this round waits on the server, so
+                // the round walks a copy of OperatoriConnessi and makes its removals on the UI thread.
                 List<OperatoreAccesso> OperatoriRimossi = new List<OperatoreAccesso>();
 
                 Page? currentPage = Shell.Current.CurrentPage;
 
                 // Operators are checked one at a time. If one check throws, the whole round ends
                 // in the catch below and nobody is removed.
-                foreach (OperatoreAccesso operatore in Helper.OperatoriConnessi)
+                foreach (OperatoreAccesso operatore in Helper.OperatoriConnessi.ToList())
                 {
                     (bool appena_rinnovato, SharedModels.ObnozoFE.FEKeepAlive feKeepAlive) = await Helper.CheckLastUserAction(operatore);
 
@@ -110,10 +111,13 @@ namespace PlatformContainer
                     }
                 }
 
-                foreach (OperatoreAccesso operatore in OperatoriRimossi)
+                await MainThread.InvokeOnMainThreadAsync(() =>
                 {
-                    Helper.OperatoriConnessi.Remove(operatore);
-                }
+                    foreach (OperatoreAccesso operatore in OperatoriRimossi)
+                    {
+                        Helper.OperatoriConnessi.Remove(operatore);
+                    }
+                });
 
                 // Se non ci sono più operatori connessi allora vado al login
                 if (Helper.OperatoriConnessi.Count == 0)
@@ -141,7 +145,7 @@ namespace PlatformContainer
         {
             try
             {
-                Helper.Logout(false);
+                Task.Run(() => Helper.Logout(false));
             }
             catch (Exception ex)
             {

@@ -182,7 +182,7 @@ class Helper
 		try
 		{
 			var urlApi = Preferences.Get(Costants.urlApiKey, string.Empty);
-			HttpClient httpClient = new HttpClient
+			using HttpClient httpClient = new HttpClient
 			{
 				BaseAddress = new Uri(urlApi),
 				DefaultRequestHeaders =
@@ -191,7 +191,7 @@ class Helper
 				}
 			};
 
-			var result = await httpClient.GetAsync("fe/update-lastaction");
+			using var result = await httpClient.GetAsync("fe/update-lastaction");
 			if (!result.IsSuccessStatusCode)
 			{
 				_logger.LogError("Si è verificato un errore nell'aggiornamento dell'ultima azione - Response: {0}", result.StatusCode);
@@ -212,14 +212,14 @@ class Helper
 		try
 		{
 			var urlDRARILORLogin = Preferences.Get(Costants.urlApiKey, string.Empty) + "/fe/pinlogout";
-			var httpClient = new HttpClient();
+			using var httpClient = new HttpClient();
 			httpClient.BaseAddress = new System.Uri(urlDRARILORLogin);
 
 			var postData = JsonConvert.SerializeObject(new { token = OperatoreAttuale?.BackendToken });
 			// This posts the current operator's backend token to pinlogout. With
 			// chiusuraApplicazione set, only the server call runs: the list, the current operator
 			// and the navigation stay as they are.
-			var resultPostCW = httpClient.PostAsync(urlDRARILORLogin, new StringContent(postData, Encoding.UTF8, "application/json")).Result;
+			using var resultPostCW = httpClient.PostAsync(urlDRARILORLogin, new StringContent(postData, Encoding.UTF8, "application/json")).Result;
 			var messaggio = resultPostCW.Content.ReadAsStringAsync().Result;
 			if (resultPostCW.IsSuccessStatusCode)
 			{
@@ -252,6 +252,7 @@ class Helper
 						return true;
 					});
 				}
+				return true;
 			}
 			else
 			{
@@ -311,7 +312,7 @@ class Helper
 			var urlApi = Preferences.Get(Costants.urlApiKey, string.Empty);
 			var urlKeepAlive = urlApi + "/fe/tablet-keepalive";
 
-			HttpClient httpClient = new HttpClient
+			using HttpClient httpClient = new HttpClient
 			{
 				BaseAddress = new Uri(urlKeepAlive),
 				DefaultRequestHeaders =
@@ -320,7 +321,7 @@ class Helper
 				}
 			};
 
-			var result = await httpClient.GetAsync(urlKeepAlive);
+			using var result = await httpClient.GetAsync(urlKeepAlive);
 			if (result.IsSuccessStatusCode)
 			{
 				var jsonString = await result.Content.ReadAsStringAsync();
@@ -349,12 +350,12 @@ class Helper
 		{
 			var apiUrl = Preferences.Get(Costants.urlApiKey, string.Empty);
 
-			HttpClient httpClient = new HttpClient
+			using HttpClient httpClient = new HttpClient
 			{
 				BaseAddress = new Uri(apiUrl)
 			};
 
-			var response = await httpClient.GetAsync("utility/dummy");
+			using var response = await httpClient.GetAsync("utility/dummy");
 			if (response.IsSuccessStatusCode)
 			{
 				message = "";

@@ -86,8 +86,8 @@ public partial class LoginPage : ContentPage
             }
 
             string url = urlApi + "/fe/check-update";
-            var httpClient = new HttpClient { BaseAddress = new Uri(url) };
-            HttpResponseMessage response = await httpClient.GetAsync(url);
+            using var httpClient = new HttpClient { BaseAddress = new Uri(url) };
+            using HttpResponseMessage response = await httpClient.GetAsync(url);
             if (response.IsSuccessStatusCode)
             {
                 var aggiornamento = JsonConvert.DeserializeObject<CheckUpdateResponse>(await response.Content.ReadAsStringAsync());
@@ -138,12 +138,12 @@ public partial class LoginPage : ContentPage
             if (Helper.connectivityService.IsConnected)
             {
                 string url = urlApi + "/fe/grouplogin";
-                var httpsClient = new HttpClient { BaseAddress = new Uri(url) };
+                using var httpsClient = new HttpClient { BaseAddress = new Uri(url) };
                 var ip = await Helper.GetCurrentIp();
                 // Group sign-in always sends an empty PIN with the device address.
                 var dataToSend = new { ip = ip, pin = string.Empty };
                 var json = JsonConvert.SerializeObject(dataToSend);
-                HttpResponseMessage response = await httpsClient.PostAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
+                using HttpResponseMessage response = await httpsClient.PostAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
                 // The body is read before the status check because a failed sign-in shows it to
                 // the operator.
                 string responseData = await response.Content.ReadAsStringAsync();
@@ -197,11 +197,11 @@ public partial class LoginPage : ContentPage
             }
             string url = urlApi + "/fe/pinlogin";
 
-            var httpsClient = new HttpClient { BaseAddress = new Uri(url) };
+            using var httpsClient = new HttpClient { BaseAddress = new Uri(url) };
             var ip = await Helper.GetCurrentIp();
             var dataToSend = new { ip = ip, pin = pin };
             var json = JsonConvert.SerializeObject(dataToSend);
-            HttpResponseMessage response = await httpsClient.PostAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
+            using HttpResponseMessage response = await httpsClient.PostAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
             string responseData = await response.Content.ReadAsStringAsync();
             if (response.IsSuccessStatusCode)
             {

@@ -149,7 +149,7 @@ public partial class MainPage : ContentPage
                 // An invalid session drops the current operator. With nobody left, the app returns
                 // to the root. Otherwise the remaining operators are offered on the selection
                 // page.
-                Helper.OperatoriConnessi.Remove(Helper.OperatoreAttuale);
+                await MainThread.InvokeOnMainThreadAsync(() => Helper.OperatoriConnessi.Remove(Helper.OperatoreAttuale));
                 if (Helper.OperatoriConnessi.Count == 0)
                 {
                     await MainThread.InvokeOnMainThreadAsync(async () =>
@@ -204,13 +204,13 @@ public partial class MainPage : ContentPage
             {
 
                 string url = Preferences.Get(Costants.urlApiKey, string.Empty) + "/fe/grouplogout";
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 httpClient.BaseAddress = new Uri(url);
                 //Object to send
                 var newEmployee = new { BackendToken = Helper.OperatoreAttuale?.BackendToken };
                 var json = JsonConvert.SerializeObject(newEmployee);
                 //Create request
-                var response = await httpClient.PostAsync(url, new StringContent(json, System.Text.Encoding.UTF8, "application/json"));
+                using var response = await httpClient.PostAsync(url, new StringContent(json, System.Text.Encoding.UTF8, "application/json"));
                 //Get response
                 string result = await response.Content.ReadAsStringAsync();
 

@@ -125,8 +125,8 @@ public partial class SettingsPage : ContentPage
         {
             string codiceCliente = CodiceClienteEditor.Text;
             string url = Preferences.Get(Costants.urlCercaClienteKey, Costants.defaultUrlCercaCliente) + "/api/get-customer-ep?customer_id=" + codiceCliente;
-            var httpClient = new HttpClient { BaseAddress = new Uri(url) };
-            HttpResponseMessage httpResponse = await httpClient.GetAsync(url);
+            using var httpClient = new HttpClient { BaseAddress = new Uri(url) };
+            using HttpResponseMessage httpResponse = await httpClient.GetAsync(url);
 
             // On a non-success status nothing is shown and the fields are left unchanged.
             if (httpResponse.IsSuccessStatusCode)

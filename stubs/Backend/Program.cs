@@ -15,7 +15,15 @@ var app = builder.Build();
 
 var sessions = new ConcurrentDictionary<string, Sessione>();
 bool backendGiu = false;
+var ritardi = new ConcurrentDictionary<string, int>();
 var json = new JsonSerializerOptions(JsonSerializerDefaults.Web);
+
+// A slow server: a route given a delay under /stub/ritardo answers that many seconds late.
+app.Use(async (context, next) =>
+{
+    if (ritardi.TryGetValue(context.Request.Path.Value ?? "", out int secondi)) await Task.Delay(secondi * 1000);
+    await next();
+});
 
 Dati Leggi() => JsonSerializer.Deserialize<Dati>(File.ReadAllText(dataPath), json)!;
 
@@ -125,6 +133,11 @@ app.MapPost("/stub/backend/{stato}", (string stato) =>
 {
     backendGiu = stato == "down";
     return Results.Text(backendGiu ? "backend giù\n" : "backend su\n");
+});
+app.MapPost("/stub/ritardo/{secondi:int}/{**percorso}", (int secondi, string percorso) =>
+{
+    ritardi["/" + percorso] = secondi;
+    return Results.Text($"/{percorso} risponde dopo {secondi} s\n");
 });
 app.MapGet("/stub/sessions", () => Results.Json(sessions.Values.Where(s => s.Attiva)));
 

@@ -50,15 +50,17 @@ public class LoginTests
     }
 
     [Fact]
-    public void Logout_EndsSession_BackToLoginWithMenuItemsHidden()
+    public void Logout_EndsSession_BackToLoginWithMenuItemsHidden_ScreenAnswersMeanwhile()
     {
         using var backend = Backend.Start();
         using var app = App.Start(backend);
         app.Login("1234");
         app.Screen("MainPage", "Operatore: mrossi", "Visualizza UDX");
+        backend.Post("/stub/ritardo/4/fe/pinlogout");
 
-        app.Send("flyout Logout");
+        app.Send("flyout Logout", "show");
 
+        app.Screen("MainPage", 2, "Operatore: mrossi");
         app.Screen("LoginPage", "pinEditor \"\"", "Menu (Disabled): Home, Impostazioni\n");
         Assert.Equal("[]", backend.Get("/stub/sessions"));
     }

@@ -63,7 +63,7 @@ public class MultiOperatorTests
     }
 
     [Fact]
-    public void ShellRound_RemovesOperatorWhoseSessionEnded()
+    public void ShellRound_RemovesOperatorWhoseSessionEnded_AlsoWhenOneSignsInDuringIt()
     {
         using var backend = StartBackend();
         var started = DateTime.Now;
@@ -73,10 +73,14 @@ public class MultiOperatorTests
         AddOperator(app, "5678", "lbianchi");
 
         backend.Post("/stub/end-session/mrossi");
-        Thread.Sleep(started.AddSeconds(128) - DateTime.Now);
+        // The round, two minutes after the start, waits 15 s on each operator's keep-alive.
+        backend.Post("/stub/ritardo/15/fe/tablet-keepalive");
+        Thread.Sleep(started.AddSeconds(125) - DateTime.Now);
+        AddOperator(app, "1111", "gverdi");
+        Thread.Sleep(started.AddSeconds(160) - DateTime.Now);
 
         app.Send("tap BottoneOperatori");
-        var rest = app.Screen("OperatoriPage", "Button \"lbianchi\" (riga 0, colonna 0)");
+        var rest = app.Screen("OperatoriPage", "Button \"lbianchi\" (riga 0, colonna 0)", "Button \"gverdi\" (riga 0, colonna 1)");
         Assert.DoesNotContain("mrossi", rest);
     }
 }

@@ -1,3 +1,4 @@
+using System.Net.NetworkInformation;
 using Xunit;
 
 namespace PlatformContainer.Tests;
@@ -39,10 +40,15 @@ public class SessionTests
     }
 
     [Fact]
-    public void GroupLogoutAskedOnServer_LogsOperatorOut()
+    public void GroupLogoutAskedOnServer_LogsOperatorOut_PollingLeavesNoConnectionOpen()
     {
         using var backend = Backend.Start();
         using var app = App.SignedIn(backend, out _);
+        Thread.Sleep(20000);
+        int port = new Uri(backend.Url).Port;
+        // The host's web view keeps one connection; each poll closes its own.
+        Assert.InRange(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+            .Count(c => c.RemoteEndPoint.Port == port && c.State == TcpState.Established), 0, 2);
 
         backend.Post("/stub/grouplogout/mrossi");
 

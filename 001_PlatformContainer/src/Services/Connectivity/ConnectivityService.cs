@@ -62,7 +62,9 @@ namespace PlatformContainer.Services.Connectivity
                 {
                     try
                     {
-                        MUEL.Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+                        if (_connectivityChanged == null)
+                            MUEL.Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+                        _connectivityChanged += value;
                     }
                     catch (Exception)
                     {
@@ -72,7 +74,9 @@ namespace PlatformContainer.Services.Connectivity
                 {
                     try
                     {
-                        MUEL.Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
+                        _connectivityChanged -= value;
+                        if (_connectivityChanged == null)
+                            MUEL.Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
                     }
                     catch (Exception)
                     {
@@ -82,14 +86,18 @@ namespace PlatformContainer.Services.Connectivity
 
             private bool _isConnected, _isLocalConnected;
 
+            private EventHandler<bool>? _connectivityChanged;
+
             /// <summary>
-            /// Only internet access is recorded here; a change to local-only access stores false.
+            /// Only internet access is recorded and passed to the subscribers; a change to local-only
+            /// access gives false.
             /// </summary>
             private void Connectivity_ConnectivityChanged(object? sender, MUEL.ConnectivityChangedEventArgs e)
             {
                 try
                 {
                     IsConnected = e.NetworkAccess == MUEL.NetworkAccess.Internet;
+                    _connectivityChanged?.Invoke(this, _isConnected);
                 }
                 catch (Exception)
                 {
