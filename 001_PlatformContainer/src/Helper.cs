@@ -355,14 +355,22 @@ class Helper
 				BaseAddress = new Uri(apiUrl)
 			};
 
-			using var response = await httpClient.GetAsync("utility/dummy");
-			if (response.IsSuccessStatusCode)
+			try
 			{
-				message = "";
-				Connected = true;
+				using var response = await httpClient.GetAsync("utility/dummy");
+				if (response.IsSuccessStatusCode)
+				{
+					message = "";
+					Connected = true;
+				}
+				else
+				{
+					message = "(BE Unreachable)";
+				}
 			}
-			else
+			catch (HttpRequestException)
 			{
+				// Il backend non risponde affatto (connessione rifiutata o host sconosciuto)
 				message = "(BE Unreachable)";
 			}
 

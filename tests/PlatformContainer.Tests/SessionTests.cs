@@ -29,7 +29,7 @@ public class SessionTests
     }
 
     [Fact]
-    public void BackendDownOnMainPage_ShowsConnectionPage_ThenBackToPortal()
+    public void BackendDownOnMainPage_ShowsConnectionPage_ThenBackToPortal_AlsoWhenItStops()
     {
         using var backend = Backend.Start();
         using var app = App.SignedIn(backend, out _);
@@ -37,6 +37,9 @@ public class SessionTests
         app.Screen("ConnectionPage", 15, "(BE Unreachable)");
         backend.Post("/stub/backend/up");
         app.Screen("MainPage", 40, "Operatore: mrossi");
+
+        backend.Dispose();
+        app.Screen("ConnectionPage", 15, "(BE Unreachable)");
     }
 
     [Fact]
