@@ -34,17 +34,17 @@ namespace PlatformContainer
             Helper.SetDefaultUrl();
 
             Helper.connectivityService = connectivityService;
-            Helper.timerConnessioone.Elapsed += TimerConnessioone_Elapsed;
+            Helper.timerConnessione.Elapsed += TimerConnessione_Elapsed;
             // This timer is static on Helper, so it is shared by every shell and stopped again in
             // OnDisappearing.
-            Helper.timerConnessioone.Start();
+            Helper.timerConnessione.Start();
 
             // 120000 ms means one keep-alive round every two minutes. The timer only starts in
             // OnAppearing, and only in multi-operator mode.
             _reviveTokenTimer.Interval = 120000;
         }
 
-        private void TimerConnessioone_Elapsed(object? sender, System.Timers.ElapsedEventArgs e)
+        private void TimerConnessione_Elapsed(object? sender, System.Timers.ElapsedEventArgs e)
         {
             Helper.connectivityService.CheckConnectivityAsync();
         }
@@ -77,7 +77,7 @@ namespace PlatformContainer
             {
                 _reviveTokenTimer.Stop();
                 _reviveTokenTimer.Elapsed -= ReviveTokenTimer_Elapsed;
-                Helper.timerConnessioone.Stop();
+                Helper.timerConnessione.Stop();
                 monitoraggioWindows.StopAsync(default);
                 
                 base.OnDisappearing();

@@ -39,7 +39,7 @@ class Helper
 	/// <summary>
 	/// The interval is in milliseconds: 5000 means every 5 seconds.
 	/// </summary>
-	public static System.Timers.Timer timerConnessioone = new() { Interval = 5000 };
+	public static System.Timers.Timer timerConnessione = new() { Interval = 5000 };
 
 	public static bool isUpdating = false;
 
@@ -211,15 +211,15 @@ class Helper
 	{
 		try
 		{
-			var urlDRARILORLogin = Preferences.Get(Costants.urlApiKey, string.Empty) + "/fe/pinlogout";
+			var urlDRARILORLogout = Preferences.Get(Costants.urlApiKey, string.Empty) + "/fe/pinlogout";
 			using var httpClient = new HttpClient();
-			httpClient.BaseAddress = new System.Uri(urlDRARILORLogin);
+			httpClient.BaseAddress = new System.Uri(urlDRARILORLogout);
 
 			var postData = JsonConvert.SerializeObject(new { token = OperatoreAttuale?.BackendToken });
 			// This posts the current operator's backend token to pinlogout. With
 			// chiusuraApplicazione set, only the server call runs: the list, the current operator
 			// and the navigation stay as they are.
-			using var resultPostCW = httpClient.PostAsync(urlDRARILORLogin, new StringContent(postData, Encoding.UTF8, "application/json")).Result;
+			using var resultPostCW = httpClient.PostAsync(urlDRARILORLogout, new StringContent(postData, Encoding.UTF8, "application/json")).Result;
 			var messaggio = resultPostCW.Content.ReadAsStringAsync().Result;
 			if (resultPostCW.IsSuccessStatusCode)
 			{

@@ -315,13 +315,13 @@ public partial class LoginPage : ContentPage
     {
         try
         {
-            (bool isBEConnected, string ipInfo) = await Helper.CheckBEConnectionAsync();
+            (bool isBEConnected, string error) = await Helper.CheckBEConnectionAsync();
             if (!isBEConnected)
             {
                 // Stopped before the await, so no further tick can push a second connection page;
                 // OnAppearing starts it again.
                 _connectiontimer.Stop();
-                await Navigation.PushAsync(new ConnectionPage(ipInfo));
+                await Navigation.PushAsync(new ConnectionPage(error));
             }
         }
         catch (Exception ex)

@@ -207,8 +207,8 @@ public partial class MainPage : ContentPage
                 using var httpClient = new HttpClient();
                 httpClient.BaseAddress = new Uri(url);
                 //Object to send
-                var newEmployee = new { BackendToken = Helper.OperatoreAttuale?.BackendToken };
-                var json = JsonConvert.SerializeObject(newEmployee);
+                var dataToSend = new { BackendToken = Helper.OperatoreAttuale?.BackendToken };
+                var json = JsonConvert.SerializeObject(dataToSend);
                 //Create request
                 using var response = await httpClient.PostAsync(url, new StringContent(json, System.Text.Encoding.UTF8, "application/json"));
                 //Get response

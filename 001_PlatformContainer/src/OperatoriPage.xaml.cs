@@ -18,11 +18,11 @@ public partial class OperatoriPage : ContentPage
         OperatoriGrid.Children.Clear();
         int row = 0, col = 0;
 
-        foreach (var operatori in Helper.OperatoriConnessi)
+        foreach (var operatore in Helper.OperatoriConnessi)
         {
             var button = new Button
             {
-                Text = operatori.Username,
+                Text = operatore.Username,
                 FontSize = 25,
                 BackgroundColor = Colors.White,
                 TextColor = Colors.Black,
@@ -37,7 +37,7 @@ public partial class OperatoriPage : ContentPage
             };
 
             // Evento di click 
-            button.Clicked += (s, e) => OnButtonClicked(operatori.Username);
+            button.Clicked += (s, e) => OnButtonClicked(operatore.Username);
 
             // Buttons fill three per row. Item i goes to column i % 3, row i / 3. For example, the
             // 7th operator (i = 6) lands at column 0, row 2.

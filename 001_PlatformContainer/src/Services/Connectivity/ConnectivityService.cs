@@ -1,4 +1,4 @@
-using MUEL = Microsoft.Maui.Networking;
+using Networking = Microsoft.Maui.Networking;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Threading.Tasks;
@@ -18,8 +18,8 @@ namespace PlatformContainer.Services.Connectivity
                 {
                     try
                     {
-                        var current = MUEL.Connectivity.Current.NetworkAccess;
-                        return current == MUEL.NetworkAccess.Internet;
+                        var current = Networking.Connectivity.Current.NetworkAccess;
+                        return current == Networking.NetworkAccess.Internet;
                     }
                     catch (Exception)
                     {
@@ -42,8 +42,8 @@ namespace PlatformContainer.Services.Connectivity
                 {
                     try
                     {
-                        var current = MUEL.Connectivity.Current.NetworkAccess;
-                        return current == MUEL.NetworkAccess.Local;
+                        var current = Networking.Connectivity.Current.NetworkAccess;
+                        return current == Networking.NetworkAccess.Local;
                     }
                     catch (Exception)
                     {
@@ -63,7 +63,7 @@ namespace PlatformContainer.Services.Connectivity
                     try
                     {
                         if (_connectivityChanged == null)
-                            MUEL.Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+                            Networking.Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
                         _connectivityChanged += value;
                     }
                     catch (Exception)
@@ -76,7 +76,7 @@ namespace PlatformContainer.Services.Connectivity
                     {
                         _connectivityChanged -= value;
                         if (_connectivityChanged == null)
-                            MUEL.Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
+                            Networking.Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
                     }
                     catch (Exception)
                     {
@@ -92,11 +92,11 @@ namespace PlatformContainer.Services.Connectivity
             /// Only internet access is recorded and passed to the subscribers; a change to local-only
             /// access gives false.
             /// </summary>
-            private void Connectivity_ConnectivityChanged(object? sender, MUEL.ConnectivityChangedEventArgs e)
+            private void Connectivity_ConnectivityChanged(object? sender, Networking.ConnectivityChangedEventArgs e)
             {
                 try
                 {
-                    IsConnected = e.NetworkAccess == MUEL.NetworkAccess.Internet;
+                    IsConnected = e.NetworkAccess == Networking.NetworkAccess.Internet;
                     _connectivityChanged?.Invoke(this, _isConnected);
                 }
                 catch (Exception)
