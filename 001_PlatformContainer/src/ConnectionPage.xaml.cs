@@ -39,10 +39,10 @@ namespace PlatformContainer
         {
             try
             {
-                (bool, string) ret = await Helper.CheckBEConnectionAsync();
+                (bool connesso, _) = await Helper.CheckBEConnectionAsync();
 
                 // Only the success flag matters here, and the returned message is ignored.
-                if (ret.Item1)
+                if (connesso)
                 {
                     // Interrompo il timer per non far fare doppio giro e andare in errore
                     _timer.Stop();

@@ -389,14 +389,12 @@ class Helper
 
 	public static string VersioneApp()
 	{
-		var build = VersionTracking.CurrentBuild;
-		return build;
+		return VersionTracking.CurrentBuild;
 	}
 
 	public static string VersioneEstesa()
 	{
-		var version = VersionTracking.CurrentVersion;
-		return version;
+		return VersionTracking.CurrentVersion;
 	}
 
 	/// <summary>

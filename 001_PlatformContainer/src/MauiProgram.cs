@@ -14,7 +14,6 @@ using Windows.Storage;
 #endif
 using Serilog;
 using Serilog.Extensions.Logging;
-using PlatformContainer.Platforms.Windows;
 using PlatformContainer.Services;
 
 namespace PlatformContainer;
@@ -79,7 +78,7 @@ public static class MauiProgram
         // Registrare il servizio di monitoraggio
         builder.Services.AddHostedService<ServizioMonitoraggioApplicazione_Windows>();
 
-        // ✅ Configura Serilog per il logging
+        // Configura Serilog per il logging
         string logsDir = GetLogDirectory();
         System.IO.Directory.CreateDirectory(logsDir);
         // With daily rolling, Serilog inserts the date between "app-" and ".log". A size roll adds

@@ -125,7 +125,7 @@ namespace SharedModels.DRARILOR
             result.itemsPerPage = (itemsPerPage <= 0 && data != null) ? data.Count : itemsPerPage;
             // Decimal division keeps the remainder so Ceiling rounds up: 45 records at 20 per page
             // gives 3 pages. The itemsPerPage check stops a division by zero.
-            result.totalPages = (result.itemsPerPage > 0) ? (int)Math.Ceiling((decimal)result.totalRecords / (decimal)result.itemsPerPage) : 0;
+            result.totalPages = (result.itemsPerPage > 0) ? (int)Math.Ceiling((decimal)result.totalRecords / result.itemsPerPage) : 0;
             return result;
         }
         /**
